@@ -3,7 +3,7 @@
 # ./run.sh start : starts the local PostgreSQL with the sample data, builds, serves the pages on PORT (8080).
 set -e
 cd "$(dirname "$0")"
-export GENTE_INI="$PWD/001_GeneXusPrograms/gente.ini" BEFORE_CONNECT=beforeconnectnet
+export SECURITY_ROOT="$PWD" GENTE_INI="$PWD/001_GeneXusPrograms/gente.ini" BEFORE_CONNECT=beforeconnectnet
 PGDATA=/tmp/security-pg PGPORT=55432
 PGBIN=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)
 as_pg() { if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi; }
