@@ -146,6 +146,7 @@ namespace GeneXus.Programs
                if ( ( AV22SDTMantDatPersAdicionales.Count >= AV40GXV1 ) && ( AV40GXV1 > 0 ) )
                {
                   AV22SDTMantDatPersAdicionales.CurrentItem = ((SdtSDTMantDatPersAdicionales_SDTMantDatPersAdicionalesItem)AV22SDTMantDatPersAdicionales.Item(AV40GXV1));
+                  ((SdtSDTMantDatPersAdicionales_SDTMantDatPersAdicionalesItem)AV22SDTMantDatPersAdicionales.CurrentItem).gxTpr_Funavalor = cgiGet( edtavCtlfunavalor_Internalname);
                }
             }
             // When no grid rows were posted, row 1's control names are still set up, so later
