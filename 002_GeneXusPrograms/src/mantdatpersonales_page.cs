@@ -147,36 +147,32 @@ namespace GeneXus.Programs
 
 		protected void SubsflControlProps_712( )
 		{
-			edtavCtlfunaid_Internalname = "CTLFUNAID_"+sGXsfl_71_idx;
-			edtavCtlfunadescripcion_Internalname = "CTLFUNADESCRIPCION_"+sGXsfl_71_idx;
-			edtavCtlfunavalor_Internalname = "CTLFUNAVALOR_"+sGXsfl_71_idx;
-			edtavCtlfunavalidacion_Internalname = "CTLFUNAVALIDACION_"+sGXsfl_71_idx;
-			cmbavCtlfunatipo_Internalname = "CTLFUNATIPO_"+sGXsfl_71_idx;
-			edtavCtlfunavalorant_Internalname = "CTLFUNAVALORANT_"+sGXsfl_71_idx;
-			edtavCtlfunalongitud_Internalname = "CTLFUNALONGITUD_"+sGXsfl_71_idx;
-			edtavCtlfunadecimales_Internalname = "CTLFUNADECIMALES_"+sGXsfl_71_idx;
-			edtavCtlfunaayuda_Internalname = "CTLFUNAAYUDA_"+sGXsfl_71_idx;
-			chkavCtlfunamayusculas_Internalname = "CTLFUNAMAYUSCULAS_"+sGXsfl_71_idx;
-			cmbavCtlfunatabla_Internalname = "CTLFUNATABLA_"+sGXsfl_71_idx;
-			chkavCtlfunaobligatorio_Internalname = "CTLFUNAOBLIGATORIO_"+sGXsfl_71_idx;
-			edtavCtlfunavalinicializacion_Internalname = "CTLFUNAVALINICIALIZACION_"+sGXsfl_71_idx;
+			SubsflControlProps_row712( sGXsfl_71_idx) ;
 		}
 
 		protected void SubsflControlProps_fel_712( )
 		{
-			edtavCtlfunaid_Internalname = "CTLFUNAID_"+sGXsfl_71_fel_idx;
-			edtavCtlfunadescripcion_Internalname = "CTLFUNADESCRIPCION_"+sGXsfl_71_fel_idx;
-			edtavCtlfunavalor_Internalname = "CTLFUNAVALOR_"+sGXsfl_71_fel_idx;
-			edtavCtlfunavalidacion_Internalname = "CTLFUNAVALIDACION_"+sGXsfl_71_fel_idx;
-			cmbavCtlfunatipo_Internalname = "CTLFUNATIPO_"+sGXsfl_71_fel_idx;
-			edtavCtlfunavalorant_Internalname = "CTLFUNAVALORANT_"+sGXsfl_71_fel_idx;
-			edtavCtlfunalongitud_Internalname = "CTLFUNALONGITUD_"+sGXsfl_71_fel_idx;
-			edtavCtlfunadecimales_Internalname = "CTLFUNADECIMALES_"+sGXsfl_71_fel_idx;
-			edtavCtlfunaayuda_Internalname = "CTLFUNAAYUDA_"+sGXsfl_71_fel_idx;
-			chkavCtlfunamayusculas_Internalname = "CTLFUNAMAYUSCULAS_"+sGXsfl_71_fel_idx;
-			cmbavCtlfunatabla_Internalname = "CTLFUNATABLA_"+sGXsfl_71_fel_idx;
-			chkavCtlfunaobligatorio_Internalname = "CTLFUNAOBLIGATORIO_"+sGXsfl_71_fel_idx;
-			edtavCtlfunavalinicializacion_Internalname = "CTLFUNAVALINICIALIZACION_"+sGXsfl_71_fel_idx;
+			SubsflControlProps_row712( sGXsfl_71_fel_idx) ;
+		}
+
+		/// <summary>
+		/// Names the grid's controls for one row by suffixing the row's 4-digit index.
+		/// </summary>
+		void SubsflControlProps_row712( string sRowIdx )
+		{
+			edtavCtlfunaid_Internalname = "CTLFUNAID_"+sRowIdx;
+			edtavCtlfunadescripcion_Internalname = "CTLFUNADESCRIPCION_"+sRowIdx;
+			edtavCtlfunavalor_Internalname = "CTLFUNAVALOR_"+sRowIdx;
+			edtavCtlfunavalidacion_Internalname = "CTLFUNAVALIDACION_"+sRowIdx;
+			cmbavCtlfunatipo_Internalname = "CTLFUNATIPO_"+sRowIdx;
+			edtavCtlfunavalorant_Internalname = "CTLFUNAVALORANT_"+sRowIdx;
+			edtavCtlfunalongitud_Internalname = "CTLFUNALONGITUD_"+sRowIdx;
+			edtavCtlfunadecimales_Internalname = "CTLFUNADECIMALES_"+sRowIdx;
+			edtavCtlfunaayuda_Internalname = "CTLFUNAAYUDA_"+sRowIdx;
+			chkavCtlfunamayusculas_Internalname = "CTLFUNAMAYUSCULAS_"+sRowIdx;
+			cmbavCtlfunatabla_Internalname = "CTLFUNATABLA_"+sRowIdx;
+			chkavCtlfunaobligatorio_Internalname = "CTLFUNAOBLIGATORIO_"+sRowIdx;
+			edtavCtlfunavalinicializacion_Internalname = "CTLFUNAVALINICIALIZACION_"+sRowIdx;
 		}
 
 		/// <summary>

@@ -19,14 +19,17 @@ namespace GeneXus.Programs
 			GXKey = Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey( ));
 			GXDecQS = UriDecrypt64( StringUtil.StringReplace( context.HttpContext.Request.Url.Query, "?", ""), GXKey);
 			AV5Mensaje = "";
-			if ( String.IsNullOrEmpty(StringUtil.RTrim( GXKey)) || ( StringUtil.Len( GXDecQS) < 6 ) || ( StringUtil.StrCmp(Crypto.CheckSum( StringUtil.Substring( GXDecQS, 1, StringUtil.Len( GXDecQS) - 6), 6), StringUtil.Substring( GXDecQS, StringUtil.Len( GXDecQS) - 5, 6)) != 0 ) )
+			// The last 6 characters are the checksum of the text before them.
+			GXCheckSum = ( StringUtil.Len( GXDecQS) < 6 ) ? "" : StringUtil.Substring( GXDecQS, StringUtil.Len( GXDecQS) - 5, 6);
+			GXDecQS = StringUtil.Substring( GXDecQS, 1, StringUtil.Len( GXDecQS) - 6);
+			if ( String.IsNullOrEmpty(StringUtil.RTrim( GXKey)) || ( StringUtil.StrCmp(Crypto.CheckSum( GXDecQS, 6), GXCheckSum) != 0 ) )
 			{
 				GX_msglist.addItem("Los parámetros no son válidos.");
 			}
 			else
 			{
 				// The text starts with this page's name, then the title and the message.
-				GXDecQS = StringUtil.StringReplace( StringUtil.Substring( GXDecQS, 1, StringUtil.Len( GXDecQS) - 6), "msgboxpop.aspx", "");
+				GXDecQS = StringUtil.StringReplace( GXDecQS, "msgboxpop.aspx", "");
 				nComma = StringUtil.StringSearch( GXDecQS, ",", 1);
 				Form.Caption = HttpUtility.UrlDecode( StringUtil.Substring( GXDecQS, 1, nComma - 1));
 				AV5Mensaje = HttpUtility.UrlDecode( StringUtil.Substring( GXDecQS, nComma + 1, StringUtil.Len( GXDecQS)));
@@ -44,6 +47,7 @@ namespace GeneXus.Programs
 		private int nComma ;
 		private string GXKey ;
 		private string GXDecQS ;
+		private string GXCheckSum ;
 		private string AV5Mensaje ;
 	}
 }
