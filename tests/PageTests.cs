@@ -154,8 +154,8 @@ public class PageTests
 	{
 		Browser browser = Opened( 1 );
 		string address = PopUpAfterWarnings( browser );
-		int last = address.Length - 3;
-		browser.Get( address.Substring( 0, last ) + ( address[last] == 'A' ? 'B' : 'A' ) + address.Substring( last + 1 ) );
+		int first = address.IndexOf( '?' ) + 1;
+		browser.Get( address.Substring( 0, first ) + ( address[first] == 'A' ? 'B' : 'A' ) + address.Substring( first + 1 ) );
 		Assert.Contains( "Los parámetros no son válidos.", browser.Html );
 		Assert.DoesNotContain( "Avisos", browser.Html );
 	}
