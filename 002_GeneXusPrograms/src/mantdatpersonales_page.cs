@@ -53,14 +53,7 @@ namespace GeneXus.Programs
 
 		protected short subgrid1_firstpage( )
 		{
-			GRID1_nFirstRecordOnPage = 0;
-			GxWebStd.gx_hidden_field( context, "GRID1_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID1_nFirstRecordOnPage), 15, 0, ".", "")));
-			if ( isFullAjaxMode( ) )
-			{
-				gxgrGrid1_refresh( subGrid1_Rows, AV9SdtGlobal, AV31AudFunTelef, AV26AudFunCelular, AV29AudFunDomici1, AV35AudFunDomici2, AV33AudFunNroCalle, AV32AudFunNroDepto, AV34AudFunLocalidad, AV28AudFunDepto, AV27AudFunCP, AV30AudFunEmail) ;
-			}
-			send_integrity_footer_hashes( ) ;
-			return 0 ;
+			return (short)(subgrid1_gotopage( 0 )) ;
 		}
 
 		/// <summary>
