@@ -119,6 +119,9 @@ public class PageTests
 		Assert.Matches( "-Horas semanales- [^<]+", browser.Html );
 		Assert.Equal( "abc", browser.Fields( )["CTLFUNAVALOR_0004"] );
 		Assert.Equal( "2400 1234", Stored( "SELECT funtelef FROM funcionario WHERE funid = 1" ) );
+		// A date that doesn't parse is checked as entered, not as the blank number before it.
+		browser.Post( "ENTER", "CTLFUNAVALOR_0009", "", "CTLFUNAVALOR_0010", "abc" );
+		Assert.Matches( "-Fecha de ingreso al cargo- [^<]+", browser.Html );
 	}
 
 	[Fact]
@@ -128,7 +131,7 @@ public class PageTests
 		browser.Post( "ENTER", "vFUNTELEF", "2900 0000", "CTLFUNAVALOR_0001", "M" );
 		Assert.EndsWith( "/genteag1.aspx", browser.Response.RequestMessage.RequestUri.AbsolutePath );
 		Assert.Equal( "M", Stored( "SELECT funavalor FROM funatributovalor WHERE funid = 1 AND funaid = 1" ) );
-		Assert.Equal( "Modificación de datos personales (autogestión): Teléfono = 2900 0000, Talle de camisa = M,", Stored( "SELECT audtexto FROM auditoria WHERE audcodigo = 25 AND funid = 1" ) );
+		Assert.Equal( "Modificación de datos personales (autogestión): Teléfono = 2900 0000, Talle de camisa = M", Stored( "SELECT audtexto FROM auditoria WHERE audcodigo = 25 AND funid = 1" ) );
 	}
 
 	/// <summary>Enter with cell and e-mail blank, both only warned: the answer opens the pop-up and goes on.</summary>

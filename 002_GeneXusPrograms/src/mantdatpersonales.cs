@@ -170,12 +170,16 @@ namespace GeneXus.Programs
 				if ( StringUtil.StrCmp(AV23SDTMantDatPersAdicionalesItem.gxTpr_Funatipo, "FE") == 0 )
 				{
 					// FE text is re-formatted to the 99/99/99 pattern only if it parses as a date.
-					// If it doesn't parse, AV7FunAValor keeps whatever an earlier item or call
-					// left in it, and that is what gets validated.
+					// If it doesn't parse, the text is validated as it was entered.
 					AV25fechaAux = context.localUtil.CToD( AV23SDTMantDatPersAdicionalesItem.gxTpr_Funavalor, 2);
 					if ( DateTime.MinValue != AV25fechaAux )
 					{
 						AV7FunAValor = context.localUtil.Format(AV25fechaAux, "99/99/99");
+						AssignAttri("", false, "AV7FunAValor", AV7FunAValor);
+					}
+					else
+					{
+						AV7FunAValor = AV23SDTMantDatPersAdicionalesItem.gxTpr_Funavalor;
 						AssignAttri("", false, "AV7FunAValor", AV7FunAValor);
 					}
 				}
@@ -270,10 +274,10 @@ namespace GeneXus.Programs
 			}
 			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV36Auditoria)) )
 			{
-				// Strip the trailing ", " before saving: Substring is 1-based here, so Len-1
-				// characters keeps everything but the final space and leaves the comma. For
-				// example "Celular = 099, " (15 chars) becomes "Celular = 099,".
-				AV36Auditoria = "Modificación de datos personales (autogestión): " + StringUtil.Substring( AV36Auditoria, 1, StringUtil.Len( AV36Auditoria) - 1);
+				// Strip the trailing ", " before saving: Substring is 1-based here, so Len-2
+				// characters keeps everything but the final comma and space. For example
+				// "Celular = 099, " (15 chars) becomes "Celular = 099".
+				AV36Auditoria = "Modificación de datos personales (autogestión): " + StringUtil.Substring( AV36Auditoria, 1, StringUtil.Len( AV36Auditoria) - 2);
 				GXt_int2 = 25;
 				// 25 is passed as the first argument to pauditoriaw.
 				new pauditoriaw(context ).execute( ref  GXt_int2, ref  AV36Auditoria) ;
