@@ -3,7 +3,7 @@
 # ./run.sh start : starts the local PostgreSQL with the sample data, builds, serves the pages on PORT (8080).
 set -e
 cd "$(dirname "$0")"
-export SECURITY_ROOT="$PWD" GENTE_INI="$PWD/001_GeneXusPrograms/gente.ini" BEFORE_CONNECT=beforeconnectnet
+export SECURITY_ROOT="$PWD" GENTE_INI="$PWD/gente.ini" BEFORE_CONNECT=beforeconnectnet
 PGDATA=/tmp/security-pg PGPORT=55432
 PGBIN=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)
 as_pg() { if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi; }
@@ -14,7 +14,7 @@ if ! as_pg "$PGBIN/pg_ctl" -D "$PGDATA" status >/dev/null 2>&1; then
 	as_pg "$PGBIN/pg_ctl" -D "$PGDATA" -l "$PGDATA/log" -w start -o "-p $PGPORT -k /tmp -c listen_addresses=127.0.0.1" >/dev/null
 	as_pg psql -q -h /tmp -p $PGPORT -U postgres -c "CREATE ROLE gente LOGIN PASSWORD 'gente'" -c "CREATE DATABASE gente OWNER gente"
 fi
-as_pg psql -q -h /tmp -p $PGPORT -U gente -d gente -v ON_ERROR_STOP=1 -f 002_GeneXusPrograms/db/gente.sql >/dev/null
+as_pg psql -q -h /tmp -p $PGPORT -U gente -d gente -v ON_ERROR_STOP=1 -f db/gente.sql >/dev/null
 
 dotnet build -v q -nologo tests/Security.Tests.csproj | grep -E "error|rror\(s\)" || true
 dotnet build -v q -nologo stubs/host/SecurityHost.csproj | grep -E "error|rror\(s\)" || true

@@ -12,7 +12,7 @@ public class Part002ProceduresTests
 	internal static GxContext SampleSignedIn( int funid )
 	{
 		GxContext context = Part001Tests.SignedIn( funid );
-		new DataStoreProvider( context ).Execute( File.ReadAllText( Environment.GetEnvironmentVariable( "SECURITY_ROOT" ) + "/002_GeneXusPrograms/db/gente.sql" ) );
+		new DataStoreProvider( context ).Execute( File.ReadAllText( Environment.GetEnvironmentVariable( "SECURITY_ROOT" ) + "/db/gente.sql" ) );
 		return context;
 	}
 
