@@ -42,7 +42,7 @@ public class PageTests
 
 	static Browser Opened( int funid )
 	{
-		Part002ProceduresTests.SampleSignedIn( funid );
+		PersonalDataProceduresTests.SampleSignedIn( funid );
 		Browser browser = new Browser( );
 		browser.Get( "genteag1.aspx?funid=" + funid );
 		browser.Get( "mantdatpersonales.aspx" );
@@ -51,7 +51,7 @@ public class PageTests
 
 	static object Stored( string sql )
 	{
-		return new DataStoreProvider( Part001Tests.SignedIn( 1 ) ).Select( sql )[0][0];
+		return new DataStoreProvider( ConnectionProceduresTests.SignedIn( 1 ) ).Select( sql )[0][0];
 	}
 
 	static string[] Rows( Browser browser )

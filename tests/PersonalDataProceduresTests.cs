@@ -6,12 +6,12 @@ using GeneXus.Programs;
 using GeneXus.Utils;
 using Xunit;
 
-public class Part002ProceduresTests
+public class PersonalDataProceduresTests
 {
 	/// <summary>Loads the sample data anew, signed in as the employee.</summary>
 	internal static GxContext SampleSignedIn( int funid )
 	{
-		GxContext context = Part001Tests.SignedIn( funid );
+		GxContext context = ConnectionProceduresTests.SignedIn( funid );
 		new DataStoreProvider( context ).Execute( File.ReadAllText( Environment.GetEnvironmentVariable( "SECURITY_ROOT" ) + "/db/gente.sql" ) );
 		return context;
 	}

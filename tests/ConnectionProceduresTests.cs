@@ -5,7 +5,7 @@ using GeneXus.Data.NTier;
 using GeneXus.Programs;
 using Xunit;
 
-public class Part001Tests
+public class ConnectionProceduresTests
 {
 	/// <summary>A new context whose session holds the global SDT of the sample setup and no connection settings.</summary>
 	internal static GxContext SignedIn( int funid )
