@@ -1,8 +1,8 @@
 /*
  * Fills the placeholder words in one template line with values, keeping the width of each field.
  * executePrivate first limits the scan to the text between optional start and end markers. It then
- * alternates between S111, which finds the next word, and S121, which looks the word up in the
- * word list and calls S131 or S141 to write the matching value left-aligned or right-aligned.
+ * alternates between Buscar, which finds the next word, and Aniadir, which looks the word up in the
+ * word list and calls Inicio or Final to write the matching value left-aligned or right-aligned.
  * These routines share state through fields: the current word, its position and width, and the
  * list index. The filled line returns through aP0_linea.
  */
@@ -119,7 +119,7 @@ namespace GeneXus.Programs
 			// Positions are 1-based throughout, so with no start marker the scan begins at the
 			// first character.
 			AV8com = 1;
-			AV22inicio = (int)(StringUtil.StringSearch( AV9linea, "/COMIENZOPLANTILLA", 1));
+			AV22inicio = StringUtil.StringSearch( AV9linea, "/COMIENZOPLANTILLA", 1);
 			if ( AV22inicio > 0 )
 			{
 				AV8com = AV22inicio;
@@ -127,8 +127,8 @@ namespace GeneXus.Programs
 				// position in the line stays valid.
 				AV9linea = StringUtil.StringReplace( AV9linea, "/COMIENZOPLANTILLA", "                  ");
 			}
-			AV24final = (int)(StringUtil.Len( AV9linea));
-			AV23fin = (int)(StringUtil.StringSearch( AV9linea, "/FINPLANTILLA", 1));
+			AV24final = StringUtil.Len( AV9linea);
+			AV23fin = StringUtil.StringSearch( AV9linea, "/FINPLANTILLA", 1);
 			if ( AV23fin > 0 )
 			{
 				AV24final = AV23fin;
@@ -136,7 +136,7 @@ namespace GeneXus.Programs
 				// position the scan may read.
 				AV9linea = StringUtil.StringReplace( AV9linea, "/FINPLANTILLA", "             ");
 			}
-			S111 ();
+			Buscar ();
 			if ( returnInSub )
 			{
 				cleanup();
@@ -146,14 +146,14 @@ namespace GeneXus.Programs
 			// width 6 resumes the scan at 16, whether or not it matched.
 			while ( StringUtil.StrCmp(AV10palabra, "") != 0 )
 			{
-				S121 ();
+				Aniadir ();
 				if ( returnInSub )
 				{
 					cleanup();
 					return;
 				}
 				AV8com = AV11pos+AV13largo;
-				S111 ();
+				Buscar ();
 				if ( returnInSub )
 				{
 					cleanup();
@@ -169,7 +169,7 @@ namespace GeneXus.Programs
 		/// dot cannot join a word. Dots after a word widen the field but are not added to the word,
 		/// so "NOMBRE..." gives the word NOMBRE with width 9.
 		/// </summary>
-		protected void S111( )
+		protected void Buscar( )
 		{
 			/* 'BUSCAR' Routine */
 			returnInSub = false;
@@ -192,14 +192,14 @@ namespace GeneXus.Programs
 						AV13largo = 0;
 					}
 					AV10palabra += AV12c;
-					AV13largo = (int)(AV13largo+1);
+					AV13largo = AV13largo+1;
 				}
 				else
 				{
 					// A dot after a started word adds one to the field width only.
 					if ( ( StringUtil.StrCmp(AV12c, ".") == 0 ) && ( StringUtil.StrCmp(AV10palabra, "") != 0 ) )
 					{
-						AV13largo = (int)(AV13largo+1);
+						AV13largo = AV13largo+1;
 					}
 					else
 					{
@@ -207,7 +207,7 @@ namespace GeneXus.Programs
 						// with that word, and a single character is discarded so the scan goes on.
 						if ( StringUtil.Len( AV10palabra) >= 2 )
 						{
-							if (true) break;
+							break;
 						}
 						else
 						{
@@ -217,17 +217,17 @@ namespace GeneXus.Programs
 						}
 					}
 				}
-				AV14j = (int)(AV14j+1);
+				AV14j = AV14j+1;
 			}
 		}
 
 		/// <summary>
 		/// Compares the word with AV19pal in order and acts on the first match only. An id of "I"
-		/// selects S131 and any other id selects S141. The scan stops at the first empty entry, so
+		/// selects Inicio and any other id selects Final. The scan stops at the first empty entry, so
 		/// the list must end with one. AV18i is left on the match so the called routine reads the
 		/// value at the same index.
 		/// </summary>
-		protected void S121( )
+		protected void Aniadir( )
 		{
 			/* 'AÑADIR' Routine */
 			returnInSub = false;
@@ -238,15 +238,15 @@ namespace GeneXus.Programs
 				{
 					if ( StringUtil.StrCmp(AV20id[AV18i-1], "I") == 0 )
 					{
-						S131 ();
+						Inicio ();
 						if (returnInSub) return;
 					}
 					else
 					{
-						S141 ();
+						Final ();
 						if (returnInSub) return;
 					}
-					if (true) break;
+					break;
 				}
 				AV18i = (short)(AV18i+1);
 			}
@@ -257,7 +257,7 @@ namespace GeneXus.Programs
 		/// shorter one gets trailing spaces, so the line length is unchanged. For example, with
 		/// width 8, "Ana" becomes "Ana" plus 5 spaces. "&amp;nbsp;" is written exactly as given.
 		/// </summary>
-		protected void S131( )
+		protected void Inicio( )
 		{
 			/* 'INICIO' Routine */
 			returnInSub = false;
@@ -272,13 +272,13 @@ namespace GeneXus.Programs
 				{
 					if ( StringUtil.Len( AV15valor) < AV13largo )
 					{
-						AV16pos1 = (int)(AV13largo-StringUtil.Len( AV15valor));
-						AV15valor += StringUtil.Space( (int)((short)AV16pos1));
+						AV16pos1 = AV13largo-StringUtil.Len( AV15valor);
+						AV15valor += StringUtil.Space( (short)AV16pos1);
 					}
 				}
 			}
-			AV16pos1 = (int)(AV11pos-1);
-			AV17pos2 = (int)(AV11pos+AV13largo);
+			AV16pos1 = AV11pos-1;
+			AV17pos2 = AV11pos+AV13largo;
 			// For pos 5 and width 8 this keeps characters 1 to 4, then the value, then everything
 			// from position 13 on.
 			AV9linea = StringUtil.Substring( AV9linea, 1, AV16pos1) + AV15valor + StringUtil.Substring( AV9linea, AV17pos2, 999999);
@@ -295,7 +295,7 @@ namespace GeneXus.Programs
 		/// width 8, "123456789012" starts at 12-8+1=5 and gives "56789012". A shorter value gets
 		/// leading spaces.
 		/// </summary>
-		protected void S141( )
+		protected void Final( )
 		{
 			/* 'FINAL' Routine */
 			returnInSub = false;
@@ -304,20 +304,20 @@ namespace GeneXus.Programs
 			{
 				if ( StringUtil.Len( AV15valor) > AV13largo )
 				{
-					AV16pos1 = (int)(StringUtil.Len( AV15valor)-AV13largo+1);
+					AV16pos1 = StringUtil.Len( AV15valor)-AV13largo+1;
 					AV15valor = StringUtil.Substring( AV15valor, AV16pos1, AV13largo);
 				}
 				else
 				{
 					if ( StringUtil.Len( AV15valor) < AV13largo )
 					{
-						AV16pos1 = (int)(AV13largo-StringUtil.Len( AV15valor));
-						AV15valor = StringUtil.Space( (int)((short)AV16pos1)) + AV15valor;
+						AV16pos1 = AV13largo-StringUtil.Len( AV15valor);
+						AV15valor = StringUtil.Space( (short)AV16pos1) + AV15valor;
 					}
 				}
 			}
-			AV16pos1 = (int)(AV11pos-1);
-			AV17pos2 = (int)(AV11pos+AV13largo);
+			AV16pos1 = AV11pos-1;
+			AV17pos2 = AV11pos+AV13largo;
 			AV9linea = StringUtil.Substring( AV9linea, 1, AV16pos1) + AV15valor + StringUtil.Substring( AV9linea, AV17pos2, 999999);
 			if ( StringUtil.StrCmp(AV15valor, "&nbsp;") == 0 )
 			{
