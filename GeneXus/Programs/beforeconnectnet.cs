@@ -106,9 +106,7 @@ namespace GeneXus.Programs
 					// For example, "host:1433" becomes "host,1433".
 					AV16SDT_Datos_Conexion.gxTpr_Servidor = StringUtil.StringReplace( AV14valor, ":", ",");
 					new leegenteini(context ).execute( "usuario", out  AV14valor, out  AV13retN) ;
-					GXt_char1 = AV14valor;
-					new pdecryp64(context ).execute( AV14valor, out  GXt_char1) ;
-					AV14valor = GXt_char1;
+					new pdecryp64(context ).execute( AV14valor, out  AV14valor) ;
 					// After decryption the first two characters are dropped, and at most 100
 					// characters are kept from the third one on.
 					AV14valor = StringUtil.Substring( AV14valor, 3, 100);
@@ -120,17 +118,13 @@ namespace GeneXus.Programs
 					{
 						new leegenteini(context ).execute( "contrasenia", out  AV14valor, out  AV13retN) ;
 					}
-					GXt_char1 = AV14valor;
-					new pdecryp64(context ).execute( AV14valor, out  GXt_char1) ;
-					AV14valor = GXt_char1;
+					new pdecryp64(context ).execute( AV14valor, out  AV14valor) ;
 					AV14valor = StringUtil.Substring( AV14valor, 3, 100);
 					AV16SDT_Datos_Conexion.gxTpr_Contraseniabd = AV14valor;
-					GXt_char1 = "";
 					// Encoding the credentials again keeps only encoded values in the session, so
 					// the decryption below treats the session path and the file path the same way.
 					new pencryp64(context ).execute( AV16SDT_Datos_Conexion.gxTpr_Usuariobd, out  GXt_char1) ;
 					AV16SDT_Datos_Conexion.gxTpr_Usuariobd = GXt_char1;
-					GXt_char1 = "";
 					new pencryp64(context ).execute( AV16SDT_Datos_Conexion.gxTpr_Contraseniabd, out  GXt_char1) ;
 					AV16SDT_Datos_Conexion.gxTpr_Contraseniabd = GXt_char1;
 					new set_sdt_datos_conexion(context ).execute( AV16SDT_Datos_Conexion) ;
@@ -141,11 +135,9 @@ namespace GeneXus.Programs
 					GX_msglist.addItem(Gx_msg);
 				}
 			}
-			GXt_char1 = "";
 			// Decrypts user and password whichever path filled them.
 			new pdecryp64(context ).execute( AV16SDT_Datos_Conexion.gxTpr_Usuariobd, out  GXt_char1) ;
 			AV16SDT_Datos_Conexion.gxTpr_Usuariobd = GXt_char1;
-			GXt_char1 = "";
 			new pdecryp64(context ).execute( AV16SDT_Datos_Conexion.gxTpr_Contraseniabd, out  GXt_char1) ;
 			AV16SDT_Datos_Conexion.gxTpr_Contraseniabd = GXt_char1;
 			// The Id is matched case-insensitively. "DEFAULT" uses the configured base, "MASTER"
