@@ -41,9 +41,9 @@ namespace GeneXus.Programs
 						// Only fills a blank type on an existing item: AV40GXV1 must be a 1-based
 						// position within the collection (greater than 0 and at most Count). With
 						// an empty collection or index 0 nothing is touched.
-						if ( String.IsNullOrEmpty(StringUtil.RTrim( ((SdtSDTMantDatPersAdicionales_SDTMantDatPersAdicionalesItem)AV22SDTMantDatPersAdicionales.Item(AV40GXV1)).gxTpr_Funatipo)) )
+						if ( String.IsNullOrEmpty(StringUtil.RTrim( AV22SDTMantDatPersAdicionales.Item(AV40GXV1).gxTpr_Funatipo)) )
 						{
-							((SdtSDTMantDatPersAdicionales_SDTMantDatPersAdicionalesItem)AV22SDTMantDatPersAdicionales.Item(AV40GXV1)).gxTpr_Funatipo = cmbavCtlfunatipo.getValidValue(((SdtSDTMantDatPersAdicionales_SDTMantDatPersAdicionalesItem)AV22SDTMantDatPersAdicionales.Item(AV40GXV1)).gxTpr_Funatipo);
+							AV22SDTMantDatPersAdicionales.Item(AV40GXV1).gxTpr_Funatipo = cmbavCtlfunatipo.getValidValue(AV22SDTMantDatPersAdicionales.Item(AV40GXV1).gxTpr_Funatipo);
 						}
 					}
 				}
@@ -69,9 +69,9 @@ namespace GeneXus.Programs
 				{
 					if ( AV22SDTMantDatPersAdicionales.Count >= AV40GXV1 )
 					{
-						if ( String.IsNullOrEmpty(StringUtil.RTrim( ((SdtSDTMantDatPersAdicionales_SDTMantDatPersAdicionalesItem)AV22SDTMantDatPersAdicionales.Item(AV40GXV1)).gxTpr_Funatabla)) )
+						if ( String.IsNullOrEmpty(StringUtil.RTrim( AV22SDTMantDatPersAdicionales.Item(AV40GXV1).gxTpr_Funatabla)) )
 						{
-							((SdtSDTMantDatPersAdicionales_SDTMantDatPersAdicionalesItem)AV22SDTMantDatPersAdicionales.Item(AV40GXV1)).gxTpr_Funatabla = cmbavCtlfunatabla.getValidValue(((SdtSDTMantDatPersAdicionales_SDTMantDatPersAdicionalesItem)AV22SDTMantDatPersAdicionales.Item(AV40GXV1)).gxTpr_Funatabla);
+							AV22SDTMantDatPersAdicionales.Item(AV40GXV1).gxTpr_Funatabla = cmbavCtlfunatabla.getValidValue(AV22SDTMantDatPersAdicionales.Item(AV40GXV1).gxTpr_Funatabla);
 						}
 					}
 				}

@@ -18,7 +18,7 @@ namespace GeneXus.Programs
 			AV40GXV1 = (int)(nGXsfl_71_idx+GRID1_nFirstRecordOnPage);
 			if ( ( AV40GXV1 > 0 ) && ( AV22SDTMantDatPersAdicionales.Count >= AV40GXV1 ) )
 			{
-				AV22SDTMantDatPersAdicionales.CurrentItem = ((SdtSDTMantDatPersAdicionales_SDTMantDatPersAdicionalesItem)AV22SDTMantDatPersAdicionales.Item(AV40GXV1));
+				AV22SDTMantDatPersAdicionales.CurrentItem = AV22SDTMantDatPersAdicionales.Item(AV40GXV1);
 			}
 			returnInSub = false;
 			AV20mal = "N";
@@ -88,13 +88,13 @@ namespace GeneXus.Programs
 				AV54GXV15 = 1;
 				while ( AV54GXV15 <= AV22SDTMantDatPersAdicionales.Count )
 				{
-					AV23SDTMantDatPersAdicionalesItem = ((SdtSDTMantDatPersAdicionales_SDTMantDatPersAdicionalesItem)AV22SDTMantDatPersAdicionales.Item(AV54GXV15));
+					AV23SDTMantDatPersAdicionalesItem = AV22SDTMantDatPersAdicionales.Item(AV54GXV15);
 					S122 ();
 					if ( returnInSub )
 					{
 						return;
 					}
-					AV54GXV15 = (int)(AV54GXV15+1);
+					AV54GXV15 = AV54GXV15+1;
 				}
 			}
 			if ( StringUtil.StrCmp(AV20mal, "N") == 0 )
@@ -109,7 +109,7 @@ namespace GeneXus.Programs
 				new lgdatpersonales(context ).execute(  "G",  AV9SdtGlobal.gxTpr_Funid,  AV8FunFecUltActDatPers, ref  AV10FunCelular, ref  AV11FunCP, ref  AV12FunDepto, ref  AV13FunDomici1, ref  AV14FunDomici2, ref  AV15FunEmail, ref  AV16FunLocalidad, ref  AV17FunNroCalle, ref  AV18FunNroDepto, ref  AV19FunTelef, ref  AV22SDTMantDatPersAdicionales, out  AV5FunActEgr) ;
 				gx_BV71 = true;
 				AssignAttri("", false, "AV10FunCelular", AV10FunCelular);
-				AssignAttri("", false, "AV11FunCP", StringUtil.LTrimStr( (decimal)(AV11FunCP), 8, 0));
+				AssignAttri("", false, "AV11FunCP", StringUtil.LTrimStr( AV11FunCP, 8, 0));
 				AssignAttri("", false, "AV12FunDepto", AV12FunDepto);
 				AssignAttri("", false, "AV13FunDomici1", AV13FunDomici1);
 				AssignAttri("", false, "AV14FunDomici2", AV14FunDomici2);
@@ -134,7 +134,7 @@ namespace GeneXus.Programs
 					// cookie, so the cookie is created first when it is absent.
 					if ( String.IsNullOrEmpty(StringUtil.RTrim( context.GetCookie( "GX_SESSION_ID"))) )
 					{
-						gxcookieaux = context.SetCookie("GX_SESSION_ID", Encrypt64( Crypto.GetEncryptionKey( ), Crypto.GetServerKey( )), "", DateTime.MinValue, "", (int)(context.GetHttpSecure( )));
+						gxcookieaux = context.SetCookie("GX_SESSION_ID", Encrypt64( Crypto.GetEncryptionKey( ), Crypto.GetServerKey( )), "", DateTime.MinValue, "", context.GetHttpSecure( ));
 					}
 					GXKey = Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey( ));
 					GXEncryptionTmp = "msgboxpop.aspx"+UrlEncode(StringUtil.RTrim("Avisos")) + "," + UrlEncode(StringUtil.RTrim(AV21msgAvisos));
@@ -152,7 +152,7 @@ namespace GeneXus.Programs
 			nGXsfl_71_bak_idx = nGXsfl_71_idx;
 			gxgrGrid1_refresh( subGrid1_Rows, AV9SdtGlobal, AV31AudFunTelef, AV26AudFunCelular, AV29AudFunDomici1, AV35AudFunDomici2, AV33AudFunNroCalle, AV32AudFunNroDepto, AV34AudFunLocalidad, AV28AudFunDepto, AV27AudFunCP, AV30AudFunEmail) ;
 			nGXsfl_71_idx = nGXsfl_71_bak_idx;
-			sGXsfl_71_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_71_idx), 4, 0), 4, "0");
+			sGXsfl_71_idx = StringUtil.PadL( StringUtil.LTrimStr( nGXsfl_71_idx, 4, 0), 4, "0");
 			SubsflControlProps_712( ) ;
 		}
 
@@ -208,9 +208,7 @@ namespace GeneXus.Programs
 					// parsing, for example "12,5" becomes 12.5. The number is then re-formatted
 					// with the item's decimals.
 					AV6FunAValN = NumberUtil.Val( StringUtil.StringReplace( AV23SDTMantDatPersAdicionalesItem.gxTpr_Funavalor, ",", "."), ".");
-					GXt_char1 = AV7FunAValor;
-					new pedfunavaln(context ).execute(  AV6FunAValN,  AV23SDTMantDatPersAdicionalesItem.gxTpr_Funadecimales, out  GXt_char1) ;
-					AV7FunAValor = GXt_char1;
+					new pedfunavaln(context ).execute(  AV6FunAValN,  AV23SDTMantDatPersAdicionalesItem.gxTpr_Funadecimales, out  AV7FunAValor) ;
 					AssignAttri("", false, "AV7FunAValor", AV7FunAValor);
 				}
 			}
@@ -256,7 +254,7 @@ namespace GeneXus.Programs
 			}
 			if ( AV27AudFunCP != AV11FunCP )
 			{
-				AV36Auditoria = AV36Auditoria + "Domicilio-código postal = " + StringUtil.Trim( StringUtil.Str( (decimal)(AV11FunCP), 8, 0)) + ", ";
+				AV36Auditoria = AV36Auditoria + "Domicilio-código postal = " + StringUtil.Trim( StringUtil.Str( AV11FunCP, 8, 0)) + ", ";
 			}
 			if ( StringUtil.StrCmp(AV30AudFunEmail, AV15FunEmail) != 0 )
 			{
@@ -265,12 +263,12 @@ namespace GeneXus.Programs
 			AV56GXV16 = 1;
 			while ( AV56GXV16 <= AV22SDTMantDatPersAdicionales.Count )
 			{
-				AV23SDTMantDatPersAdicionalesItem = ((SdtSDTMantDatPersAdicionales_SDTMantDatPersAdicionalesItem)AV22SDTMantDatPersAdicionales.Item(AV56GXV16));
+				AV23SDTMantDatPersAdicionalesItem = AV22SDTMantDatPersAdicionales.Item(AV56GXV16);
 				if ( StringUtil.StrCmp(AV23SDTMantDatPersAdicionalesItem.gxTpr_Funavalor, AV23SDTMantDatPersAdicionalesItem.gxTpr_Funavalorant) != 0 )
 				{
 					AV36Auditoria = AV36Auditoria + AV23SDTMantDatPersAdicionalesItem.gxTpr_Funadescripcion + " = " + AV23SDTMantDatPersAdicionalesItem.gxTpr_Funavalor + ", ";
 				}
-				AV56GXV16 = (int)(AV56GXV16+1);
+				AV56GXV16 = AV56GXV16+1;
 			}
 			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV36Auditoria)) )
 			{
@@ -295,7 +293,7 @@ namespace GeneXus.Programs
 			AV40GXV1 = 1;
 			while ( AV40GXV1 <= AV22SDTMantDatPersAdicionales.Count )
 			{
-				AV22SDTMantDatPersAdicionales.CurrentItem = ((SdtSDTMantDatPersAdicionales_SDTMantDatPersAdicionalesItem)AV22SDTMantDatPersAdicionales.Item(AV40GXV1));
+				AV22SDTMantDatPersAdicionales.CurrentItem = AV22SDTMantDatPersAdicionales.Item(AV40GXV1);
 				if ( wbStart != -1 )
 				{
 					wbStart = 71;
@@ -304,19 +302,19 @@ namespace GeneXus.Programs
 				{
 					sendrow_712( ) ;
 					GRID1_nEOF = 0;
-					GxWebStd.gx_hidden_field( context, "GRID1_nEOF", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID1_nEOF), 1, 0, ".", "")));
+					GxWebStd.gx_hidden_field( context, "GRID1_nEOF", StringUtil.LTrim( StringUtil.NToC( GRID1_nEOF, 1, 0, ".", "")));
 					if ( GRID1_nCurrentRecord + 1 >= subGrid1_fnc_Recordcount( ) )
 					{
 						GRID1_nEOF = 1;
-						GxWebStd.gx_hidden_field( context, "GRID1_nEOF", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID1_nEOF), 1, 0, ".", "")));
+						GxWebStd.gx_hidden_field( context, "GRID1_nEOF", StringUtil.LTrim( StringUtil.NToC( GRID1_nEOF, 1, 0, ".", "")));
 					}
 				}
-				GRID1_nCurrentRecord = (long)(GRID1_nCurrentRecord+1);
+				GRID1_nCurrentRecord = GRID1_nCurrentRecord+1;
 				if ( isFullAjaxMode( ) && ! bGXsfl_71_Refreshing )
 				{
 					context.DoAjaxLoad(71, Grid1Row);
 				}
-				AV40GXV1 = (int)(AV40GXV1+1);
+				AV40GXV1 = AV40GXV1+1;
 			}
 		}
 	}

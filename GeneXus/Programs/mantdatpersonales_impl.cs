@@ -22,14 +22,14 @@ namespace GeneXus.Programs
       /// </summary>
       protected short subgrid1_lastpage( )
       {
-         GRID1_nRecordCount = (long)(subGrid1_fnc_Recordcount());
-         if ( ( GRID1_nRecordCount > subGrid1_fnc_Recordsperpage( ) ) && ( ( ((int)((GRID1_nRecordCount) % (subGrid1_fnc_Recordsperpage( )))) == 0 ) ) )
+         GRID1_nRecordCount = subGrid1_fnc_Recordcount();
+         if ( ( GRID1_nRecordCount > subGrid1_fnc_Recordsperpage( ) ) && ( GRID1_nRecordCount % subGrid1_fnc_Recordsperpage( ) == 0 ) )
          {
-            GRID1_nFirstRecordOnPage = (long)(GRID1_nRecordCount-subGrid1_fnc_Recordsperpage( ));
+            GRID1_nFirstRecordOnPage = GRID1_nRecordCount-subGrid1_fnc_Recordsperpage( );
          }
-         else if ( ((int)((GRID1_nRecordCount) % (subGrid1_fnc_Recordsperpage( )))) > 0 )
+         else if ( GRID1_nRecordCount % subGrid1_fnc_Recordsperpage( ) > 0 )
          {
-            GRID1_nFirstRecordOnPage = (long)(GRID1_nRecordCount-((int)((GRID1_nRecordCount) % (subGrid1_fnc_Recordsperpage( )))));
+            GRID1_nFirstRecordOnPage = GRID1_nRecordCount-GRID1_nRecordCount % subGrid1_fnc_Recordsperpage( );
          }
          else
          {
@@ -37,7 +37,7 @@ namespace GeneXus.Programs
          }
          // The offset is stored in a hidden field so the next post reads it back from
          // GRID1_nFirstRecordOnPage.
-         GxWebStd.gx_hidden_field( context, "GRID1_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID1_nFirstRecordOnPage), 15, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID1_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID1_nFirstRecordOnPage, 15, 0, ".", "")));
          if ( isFullAjaxMode( ) )
          {
             // The refresh receives the audit originals, so they survive Ajax paging and can still
@@ -57,13 +57,13 @@ namespace GeneXus.Programs
       {
          if ( nPageNo > 0 )
          {
-            GRID1_nFirstRecordOnPage = (long)(subGrid1_fnc_Recordsperpage( )*(nPageNo-1));
+            GRID1_nFirstRecordOnPage = subGrid1_fnc_Recordsperpage( )*(nPageNo-1);
          }
          else
          {
             GRID1_nFirstRecordOnPage = 0;
          }
-         GxWebStd.gx_hidden_field( context, "GRID1_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID1_nFirstRecordOnPage), 15, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID1_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID1_nFirstRecordOnPage, 15, 0, ".", "")));
          if ( isFullAjaxMode( ) )
          {
             gxgrGrid1_refresh( subGrid1_Rows, AV9SdtGlobal, AV31AudFunTelef, AV26AudFunCelular, AV29AudFunDomici1, AV35AudFunDomici2, AV33AudFunNroCalle, AV32AudFunNroDepto, AV34AudFunLocalidad, AV28AudFunDepto, AV27AudFunCP, AV30AudFunEmail) ;
@@ -80,31 +80,31 @@ namespace GeneXus.Programs
       {
          context.Gx_err = 0;
          edtavCtlfunaid_Enabled = 0;
-         AssignProp("", false, edtavCtlfunaid_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtavCtlfunaid_Enabled), 5, 0), !bGXsfl_71_Refreshing);
+         AssignProp("", false, edtavCtlfunaid_Internalname, "Enabled", StringUtil.LTrimStr( edtavCtlfunaid_Enabled, 5, 0), !bGXsfl_71_Refreshing);
          edtavCtlfunadescripcion_Enabled = 0;
-         AssignProp("", false, edtavCtlfunadescripcion_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtavCtlfunadescripcion_Enabled), 5, 0), !bGXsfl_71_Refreshing);
+         AssignProp("", false, edtavCtlfunadescripcion_Internalname, "Enabled", StringUtil.LTrimStr( edtavCtlfunadescripcion_Enabled, 5, 0), !bGXsfl_71_Refreshing);
          edtavCtlfunavalidacion_Enabled = 0;
-         AssignProp("", false, edtavCtlfunavalidacion_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtavCtlfunavalidacion_Enabled), 5, 0), !bGXsfl_71_Refreshing);
+         AssignProp("", false, edtavCtlfunavalidacion_Internalname, "Enabled", StringUtil.LTrimStr( edtavCtlfunavalidacion_Enabled, 5, 0), !bGXsfl_71_Refreshing);
          cmbavCtlfunatipo.Enabled = 0;
-         AssignProp("", false, cmbavCtlfunatipo_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(cmbavCtlfunatipo.Enabled), 5, 0), !bGXsfl_71_Refreshing);
+         AssignProp("", false, cmbavCtlfunatipo_Internalname, "Enabled", StringUtil.LTrimStr( cmbavCtlfunatipo.Enabled, 5, 0), !bGXsfl_71_Refreshing);
          edtavCtlfunavalorant_Enabled = 0;
-         AssignProp("", false, edtavCtlfunavalorant_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtavCtlfunavalorant_Enabled), 5, 0), !bGXsfl_71_Refreshing);
+         AssignProp("", false, edtavCtlfunavalorant_Internalname, "Enabled", StringUtil.LTrimStr( edtavCtlfunavalorant_Enabled, 5, 0), !bGXsfl_71_Refreshing);
          edtavCtlfunalongitud_Enabled = 0;
-         AssignProp("", false, edtavCtlfunalongitud_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtavCtlfunalongitud_Enabled), 5, 0), !bGXsfl_71_Refreshing);
+         AssignProp("", false, edtavCtlfunalongitud_Internalname, "Enabled", StringUtil.LTrimStr( edtavCtlfunalongitud_Enabled, 5, 0), !bGXsfl_71_Refreshing);
          edtavCtlfunadecimales_Enabled = 0;
-         AssignProp("", false, edtavCtlfunadecimales_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtavCtlfunadecimales_Enabled), 5, 0), !bGXsfl_71_Refreshing);
+         AssignProp("", false, edtavCtlfunadecimales_Internalname, "Enabled", StringUtil.LTrimStr( edtavCtlfunadecimales_Enabled, 5, 0), !bGXsfl_71_Refreshing);
          edtavCtlfunaayuda_Enabled = 0;
-         AssignProp("", false, edtavCtlfunaayuda_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtavCtlfunaayuda_Enabled), 5, 0), !bGXsfl_71_Refreshing);
+         AssignProp("", false, edtavCtlfunaayuda_Internalname, "Enabled", StringUtil.LTrimStr( edtavCtlfunaayuda_Enabled, 5, 0), !bGXsfl_71_Refreshing);
          chkavCtlfunamayusculas.Enabled = 0;
-         AssignProp("", false, chkavCtlfunamayusculas_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(chkavCtlfunamayusculas.Enabled), 5, 0), !bGXsfl_71_Refreshing);
+         AssignProp("", false, chkavCtlfunamayusculas_Internalname, "Enabled", StringUtil.LTrimStr( chkavCtlfunamayusculas.Enabled, 5, 0), !bGXsfl_71_Refreshing);
          cmbavCtlfunatabla.Enabled = 0;
-         AssignProp("", false, cmbavCtlfunatabla_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(cmbavCtlfunatabla.Enabled), 5, 0), !bGXsfl_71_Refreshing);
+         AssignProp("", false, cmbavCtlfunatabla_Internalname, "Enabled", StringUtil.LTrimStr( cmbavCtlfunatabla.Enabled, 5, 0), !bGXsfl_71_Refreshing);
          chkavCtlfunaobligatorio.Enabled = 0;
-         AssignProp("", false, chkavCtlfunaobligatorio_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(chkavCtlfunaobligatorio.Enabled), 5, 0), !bGXsfl_71_Refreshing);
+         AssignProp("", false, chkavCtlfunaobligatorio_Internalname, "Enabled", StringUtil.LTrimStr( chkavCtlfunaobligatorio.Enabled, 5, 0), !bGXsfl_71_Refreshing);
          edtavCtlfunavalinicializacion_Enabled = 0;
-         AssignProp("", false, edtavCtlfunavalinicializacion_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtavCtlfunavalinicializacion_Enabled), 5, 0), !bGXsfl_71_Refreshing);
+         AssignProp("", false, edtavCtlfunavalinicializacion_Internalname, "Enabled", StringUtil.LTrimStr( edtavCtlfunavalinicializacion_Enabled, 5, 0), !bGXsfl_71_Refreshing);
          edtavFunaayuda_Enabled = 0;
-         AssignProp("", false, edtavFunaayuda_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtavFunaayuda_Enabled), 5, 0), true);
+         AssignProp("", false, edtavFunaayuda_Internalname, "Enabled", StringUtil.LTrimStr( edtavFunaayuda_Enabled, 5, 0), true);
          fix_multi_value_controls( ) ;
       }
 
@@ -138,14 +138,14 @@ namespace GeneXus.Programs
                // On the last page the row index wraps back to 1 once it passes the page size, so
                // it never goes beyond one page of rows.
                nGXsfl_71_fel_idx = ((subGrid1_Islastpage==1)&&(nGXsfl_71_fel_idx+1>subGrid1_fnc_Recordsperpage( )) ? 1 : nGXsfl_71_fel_idx+1);
-               sGXsfl_71_fel_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_71_fel_idx), 4, 0), 4, "0");
+               sGXsfl_71_fel_idx = StringUtil.PadL( StringUtil.LTrimStr( nGXsfl_71_fel_idx, 4, 0), 4, "0");
                SubsflControlProps_fel_712( ) ;
                // The collection is 1-based, so the page's first-record offset is added to the row
                // index. The bounds check skips rows that fall outside the list.
                AV40GXV1 = (int)(nGXsfl_71_fel_idx+GRID1_nFirstRecordOnPage);
                if ( ( AV22SDTMantDatPersAdicionales.Count >= AV40GXV1 ) && ( AV40GXV1 > 0 ) )
                {
-                  AV22SDTMantDatPersAdicionales.CurrentItem = ((SdtSDTMantDatPersAdicionales_SDTMantDatPersAdicionalesItem)AV22SDTMantDatPersAdicionales.Item(AV40GXV1));
+                  AV22SDTMantDatPersAdicionales.CurrentItem = AV22SDTMantDatPersAdicionales.Item(AV40GXV1);
                   ((SdtSDTMantDatPersAdicionales_SDTMantDatPersAdicionalesItem)AV22SDTMantDatPersAdicionales.CurrentItem).gxTpr_Funavalor = cgiGet( edtavCtlfunavalor_Internalname);
                }
             }
@@ -154,7 +154,7 @@ namespace GeneXus.Programs
             if ( nGXsfl_71_fel_idx == 0 )
             {
                nGXsfl_71_idx = 1;
-               sGXsfl_71_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_71_idx), 4, 0), 4, "0");
+               sGXsfl_71_idx = StringUtil.PadL( StringUtil.LTrimStr( nGXsfl_71_idx, 4, 0), 4, "0");
                SubsflControlProps_712( ) ;
             }
             nGXsfl_71_fel_idx = 1;
@@ -180,25 +180,25 @@ namespace GeneXus.Programs
             // The postal code must be a number from 0 to 99999999, the eight digits shown by the
             // "ZZZZZZZ9" format. Out of range, the value is reset to 0, an error is queued on
             // vFUNCP, focus moves to that field and wbErr is set.
-            if ( ( context.localUtil.CToN( cgiGet( edtavFuncp_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtavFuncp_Internalname), ",", ".") > Convert.ToDecimal( 99999999 )) )
+            if ( ( context.localUtil.CToN( cgiGet( edtavFuncp_Internalname), ",", ".") < 0) || ( context.localUtil.CToN( cgiGet( edtavFuncp_Internalname), ",", ".") > 99999999) )
             {
                GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "vFUNCP");
                GX_FocusControl = edtavFuncp_Internalname;
                AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
                wbErr = true;
                AV11FunCP = 0;
-               AssignAttri("", false, "AV11FunCP", StringUtil.LTrimStr( (decimal)(AV11FunCP), 8, 0));
+               AssignAttri("", false, "AV11FunCP", StringUtil.LTrimStr( AV11FunCP, 8, 0));
             }
             else
             {
                AV11FunCP = (int)(context.localUtil.CToN( cgiGet( edtavFuncp_Internalname), ",", "."));
-               AssignAttri("", false, "AV11FunCP", StringUtil.LTrimStr( (decimal)(AV11FunCP), 8, 0));
+               AssignAttri("", false, "AV11FunCP", StringUtil.LTrimStr( AV11FunCP, 8, 0));
             }
             AV37FunAAyuda = cgiGet( edtavFunaayuda_Internalname);
             AssignAttri("", false, "AV37FunAAyuda", AV37FunAAyuda);
             /* Read saved values. */
             nGXsfl_71_idx = (int)(context.localUtil.CToN( cgiGet( subGrid1_Internalname+"_ROW"), ",", "."));
-            sGXsfl_71_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_71_idx), 4, 0), 4, "0");
+            sGXsfl_71_idx = StringUtil.PadL( StringUtil.LTrimStr( nGXsfl_71_idx, 4, 0), 4, "0");
             SubsflControlProps_712( ) ;
             AV40GXV1 = (int)(nGXsfl_71_idx+GRID1_nFirstRecordOnPage);
             // Row index 0 means no row was selected, so the current item is left unchanged.
@@ -207,11 +207,11 @@ namespace GeneXus.Programs
                AV40GXV1 = (int)(nGXsfl_71_idx+GRID1_nFirstRecordOnPage);
                if ( ( AV22SDTMantDatPersAdicionales.Count >= AV40GXV1 ) && ( AV40GXV1 > 0 ) )
                {
-                  AV22SDTMantDatPersAdicionales.CurrentItem = ((SdtSDTMantDatPersAdicionales_SDTMantDatPersAdicionalesItem)AV22SDTMantDatPersAdicionales.Item(AV40GXV1));
+                  AV22SDTMantDatPersAdicionales.CurrentItem = AV22SDTMantDatPersAdicionales.Item(AV40GXV1);
                }
                if ( ( AV40GXV1 > 0 ) && ( AV22SDTMantDatPersAdicionales.Count >= AV40GXV1 ) )
                {
-                  AV22SDTMantDatPersAdicionales.CurrentItem = ((SdtSDTMantDatPersAdicionales_SDTMantDatPersAdicionalesItem)AV22SDTMantDatPersAdicionales.Item(AV40GXV1));
+                  AV22SDTMantDatPersAdicionales.CurrentItem = AV22SDTMantDatPersAdicionales.Item(AV40GXV1);
                }
             }
             /* Read hidden variables. */
@@ -242,7 +242,7 @@ namespace GeneXus.Programs
          new lgdatpersonales(context ).execute( "L",  AV9SdtGlobal.gxTpr_Funid,  AV8FunFecUltActDatPers, ref  AV10FunCelular, ref  AV11FunCP, ref  AV12FunDepto, ref  AV13FunDomici1, ref  AV14FunDomici2, ref  AV15FunEmail, ref  AV16FunLocalidad, ref  AV17FunNroCalle, ref  AV18FunNroDepto, ref  AV19FunTelef, ref  AV22SDTMantDatPersAdicionales, out  AV5FunActEgr) ;
          gx_BV71 = true;
          AssignAttri("", false, "AV10FunCelular", AV10FunCelular);
-         AssignAttri("", false, "AV11FunCP", StringUtil.LTrimStr( (decimal)(AV11FunCP), 8, 0));
+         AssignAttri("", false, "AV11FunCP", StringUtil.LTrimStr( AV11FunCP, 8, 0));
          AssignAttri("", false, "AV12FunDepto", AV12FunDepto);
          AssignAttri("", false, "AV13FunDomici1", AV13FunDomici1);
          AssignAttri("", false, "AV14FunDomici2", AV14FunDomici2);
@@ -257,7 +257,7 @@ namespace GeneXus.Programs
          if ( AV22SDTMantDatPersAdicionales.Count == 0 )
          {
             divTableatradic_Visible = 0;
-            AssignProp("", false, divTableatradic_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(divTableatradic_Visible), 5, 0), true);
+            AssignProp("", false, divTableatradic_Internalname, "Visible", StringUtil.LTrimStr( divTableatradic_Visible, 5, 0), true);
          }
          // Each original value is copied into an Aud variable and sent with a signed hash. This
          // lets the server detect whether the original values were changed on the client. The
@@ -267,9 +267,9 @@ namespace GeneXus.Programs
          AssignAttri("", false, "AV26AudFunCelular", AV26AudFunCelular);
          GxWebStd.gx_hidden_field( context, "gxhash_vAUDFUNCELULAR", GetSecureSignedToken( "", StringUtil.RTrim( context.localUtil.Format( AV26AudFunCelular, "")), context));
          AV27AudFunCP = AV11FunCP;
-         AssignAttri("", false, "AV27AudFunCP", StringUtil.LTrimStr( (decimal)(AV27AudFunCP), 8, 0));
+         AssignAttri("", false, "AV27AudFunCP", StringUtil.LTrimStr( AV27AudFunCP, 8, 0));
          // The postal code is signed in its "ZZZZZZZ9" form, not as a plain trimmed string.
-         GxWebStd.gx_hidden_field( context, "gxhash_vAUDFUNCP", GetSecureSignedToken( "", context.localUtil.Format( (decimal)(AV27AudFunCP), "ZZZZZZZ9"), context));
+         GxWebStd.gx_hidden_field( context, "gxhash_vAUDFUNCP", GetSecureSignedToken( "", context.localUtil.Format( AV27AudFunCP, "ZZZZZZZ9"), context));
          AV28AudFunDepto = AV12FunDepto;
          AssignAttri("", false, "AV28AudFunDepto", AV28AudFunDepto);
          GxWebStd.gx_hidden_field( context, "gxhash_vAUDFUNDEPTO", GetSecureSignedToken( "", StringUtil.RTrim( context.localUtil.Format( AV28AudFunDepto, "")), context));
@@ -311,7 +311,7 @@ namespace GeneXus.Programs
          AV40GXV1 = (int)(nGXsfl_71_idx+GRID1_nFirstRecordOnPage);
          if ( ( AV40GXV1 > 0 ) && ( AV22SDTMantDatPersAdicionales.Count >= AV40GXV1 ) )
          {
-            AV22SDTMantDatPersAdicionales.CurrentItem = ((SdtSDTMantDatPersAdicionales_SDTMantDatPersAdicionalesItem)AV22SDTMantDatPersAdicionales.Item(AV40GXV1));
+            AV22SDTMantDatPersAdicionales.CurrentItem = AV22SDTMantDatPersAdicionales.Item(AV40GXV1);
          }
          returnInSub = false;
          // Type codes: CH yes/no, FE date, NU numeric with length and decimals, AN alphanumeric
@@ -330,12 +330,12 @@ namespace GeneXus.Programs
          {
             // For example, length 10 with 2 decimals gives "Tipo: Numérico, longitud: 10,
             // decimales: 2".
-            lblTbayuda_Caption = "Tipo: Numérico, longitud: " + StringUtil.Trim( StringUtil.Str( (decimal)(((SdtSDTMantDatPersAdicionales_SDTMantDatPersAdicionalesItem)AV22SDTMantDatPersAdicionales.CurrentItem).gxTpr_Funalongitud), 4, 0)) + ", decimales: " + StringUtil.Trim( StringUtil.Str( (decimal)(((SdtSDTMantDatPersAdicionales_SDTMantDatPersAdicionalesItem)AV22SDTMantDatPersAdicionales.CurrentItem).gxTpr_Funadecimales), 2, 0));
+            lblTbayuda_Caption = "Tipo: Numérico, longitud: " + StringUtil.Trim( StringUtil.Str( ((SdtSDTMantDatPersAdicionales_SDTMantDatPersAdicionalesItem)AV22SDTMantDatPersAdicionales.CurrentItem).gxTpr_Funalongitud, 4, 0)) + ", decimales: " + StringUtil.Trim( StringUtil.Str( ((SdtSDTMantDatPersAdicionales_SDTMantDatPersAdicionalesItem)AV22SDTMantDatPersAdicionales.CurrentItem).gxTpr_Funadecimales, 2, 0));
             AssignProp("", false, lblTbayuda_Internalname, "Caption", lblTbayuda_Caption, true);
          }
          else if ( StringUtil.StrCmp(((SdtSDTMantDatPersAdicionales_SDTMantDatPersAdicionalesItem)AV22SDTMantDatPersAdicionales.CurrentItem).gxTpr_Funatipo, "AN") == 0 )
          {
-            lblTbayuda_Caption = "Tipo: Alfanumérico, longitud: " + StringUtil.Trim( StringUtil.Str( (decimal)(((SdtSDTMantDatPersAdicionales_SDTMantDatPersAdicionalesItem)AV22SDTMantDatPersAdicionales.CurrentItem).gxTpr_Funalongitud), 4, 0));
+            lblTbayuda_Caption = "Tipo: Alfanumérico, longitud: " + StringUtil.Trim( StringUtil.Str( ((SdtSDTMantDatPersAdicionales_SDTMantDatPersAdicionalesItem)AV22SDTMantDatPersAdicionales.CurrentItem).gxTpr_Funalongitud, 4, 0));
             AssignProp("", false, lblTbayuda_Internalname, "Caption", lblTbayuda_Caption, true);
          }
          else

@@ -309,7 +309,6 @@ namespace GeneXus.Programs
 		private string GXCCtl ;
 		private string GX_FocusControl ;
 		private string Gx_msg ;
-		private string GXt_char1 ;
 		private string AV5FunActEgr ;
 		private string AV7FunAValor ;
 		private string AV10FunCelular ;
