@@ -63,9 +63,9 @@ namespace GeneXus.Programs
 		{
 			if ( GRID1_nEOF == 0 )
 			{
-				GRID1_nFirstRecordOnPage = (long)(GRID1_nFirstRecordOnPage+subGrid1_fnc_Recordsperpage( ));
+				GRID1_nFirstRecordOnPage = GRID1_nFirstRecordOnPage+subGrid1_fnc_Recordsperpage( );
 			}
-			GxWebStd.gx_hidden_field( context, "GRID1_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID1_nFirstRecordOnPage), 15, 0, ".", "")));
+			GxWebStd.gx_hidden_field( context, "GRID1_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID1_nFirstRecordOnPage, 15, 0, ".", "")));
 			if ( isFullAjaxMode( ) )
 			{
 				gxgrGrid1_refresh( subGrid1_Rows, AV9SdtGlobal, AV31AudFunTelef, AV26AudFunCelular, AV29AudFunDomici1, AV35AudFunDomici2, AV33AudFunNroCalle, AV32AudFunNroDepto, AV34AudFunLocalidad, AV28AudFunDepto, AV27AudFunCP, AV30AudFunEmail) ;
@@ -81,13 +81,13 @@ namespace GeneXus.Programs
 		{
 			if ( GRID1_nFirstRecordOnPage >= subGrid1_fnc_Recordsperpage( ) )
 			{
-				GRID1_nFirstRecordOnPage = (long)(GRID1_nFirstRecordOnPage-subGrid1_fnc_Recordsperpage( ));
+				GRID1_nFirstRecordOnPage = GRID1_nFirstRecordOnPage-subGrid1_fnc_Recordsperpage( );
 			}
 			else
 			{
 				return 2 ;
 			}
-			GxWebStd.gx_hidden_field( context, "GRID1_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID1_nFirstRecordOnPage), 15, 0, ".", "")));
+			GxWebStd.gx_hidden_field( context, "GRID1_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID1_nFirstRecordOnPage, 15, 0, ".", "")));
 			if ( isFullAjaxMode( ) )
 			{
 				gxgrGrid1_refresh( subGrid1_Rows, AV9SdtGlobal, AV31AudFunTelef, AV26AudFunCelular, AV29AudFunDomici1, AV35AudFunDomici2, AV33AudFunNroCalle, AV32AudFunNroDepto, AV34AudFunLocalidad, AV28AudFunDepto, AV27AudFunCP, AV30AudFunEmail) ;
@@ -130,9 +130,9 @@ namespace GeneXus.Programs
 			GRID1_nCurrentRecord = 0;
 			E143M2 ();
 			nRC_GXsfl_71 = nGXsfl_71_idx;
-			GxWebStd.gx_hidden_field( context, "nRC_GXsfl_71", StringUtil.LTrim( StringUtil.NToC( (decimal)(nRC_GXsfl_71), 8, 0, ".", "")));
-			GxWebStd.gx_hidden_field( context, "GRID1_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID1_nFirstRecordOnPage), 15, 0, ".", "")));
-			GxWebStd.gx_hidden_field( context, "GRID1_nEOF", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID1_nEOF), 1, 0, ".", "")));
+			GxWebStd.gx_hidden_field( context, "nRC_GXsfl_71", StringUtil.LTrim( StringUtil.NToC( nRC_GXsfl_71, 8, 0, ".", "")));
+			GxWebStd.gx_hidden_field( context, "GRID1_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID1_nFirstRecordOnPage, 15, 0, ".", "")));
+			GxWebStd.gx_hidden_field( context, "GRID1_nEOF", StringUtil.LTrim( StringUtil.NToC( GRID1_nEOF, 1, 0, ".", "")));
 			GxWebStd.gx_hidden_field( context, "vSDTMANTDATPERSADICIONALES", AV22SDTMantDatPersAdicionales.ToXml( false, true, "SDTMantDatPersAdicionales", ""));
 			send_integrity_footer_hashes( ) ;
 			bGXsfl_71_Refreshing = false;
@@ -174,13 +174,13 @@ namespace GeneXus.Programs
 		/// </summary>
 		protected void sendrow_712( )
 		{
-			nGXsfl_71_idx = (int)(nGXsfl_71_idx+1);
-			sGXsfl_71_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_71_idx), 4, 0), 4, "0");
+			nGXsfl_71_idx = nGXsfl_71_idx+1;
+			sGXsfl_71_idx = StringUtil.PadL( StringUtil.LTrimStr( nGXsfl_71_idx, 4, 0), 4, "0");
 			SubsflControlProps_712( ) ;
 			init_web_controls( ) ;
 			SdtSDTMantDatPersAdicionales_SDTMantDatPersAdicionalesItem item = (SdtSDTMantDatPersAdicionales_SDTMantDatPersAdicionalesItem)AV22SDTMantDatPersAdicionales.CurrentItem;
 			Grid1Row = new StringBuilder( );
-			Grid1Row.Append( "<tr><td><input type=\"radio\" name=\"" + subGrid1_Internalname + "_ROW\" value=\"" + StringUtil.LTrimStr( (decimal)(nGXsfl_71_idx), 4, 0) + "\"></td>");
+			Grid1Row.Append( "<tr><td><input type=\"radio\" name=\"" + subGrid1_Internalname + "_ROW\" value=\"" + StringUtil.LTrimStr( nGXsfl_71_idx, 4, 0) + "\"></td>");
 			Grid1Row.Append( "<td>" + GxWebStd.gx_single_line_edit( edtavCtlfunadescripcion_Internalname, item.gxTpr_Funadescripcion, 0) + "</td>");
 			Grid1Row.Append( "<td>" + GxWebStd.gx_single_line_edit( edtavCtlfunavalor_Internalname, item.gxTpr_Funavalor, edtavCtlfunavalor_Enabled) + "</td></tr>");
 			Grid1Container.Append( Grid1Row);
@@ -188,7 +188,7 @@ namespace GeneXus.Programs
 
 		protected int subGrid1_fnc_Recordsperpage( )
 		{
-			return (int)(subGrid1_Rows) ;
+			return subGrid1_Rows ;
 		}
 
 		protected int subGrid1_fnc_Recordcount( )
@@ -228,7 +228,7 @@ namespace GeneXus.Programs
 			RenderField( html, lblTextblock10_Internalname, "Domicilio-apto", GxWebStd.gx_single_line_edit( edtavFunnrodepto_Internalname, AV18FunNroDepto, edtavFunnrodepto_Enabled));
 			RenderField( html, lblTextblock7_Internalname, "Domicilio-localidad", GxWebStd.gx_single_line_edit( edtavFunlocalidad_Internalname, AV16FunLocalidad, edtavFunlocalidad_Enabled));
 			RenderField( html, lblTextblock11_Internalname, "Domicilio-departamento", GxWebStd.gx_single_line_edit( edtavFundepto_Internalname, AV12FunDepto, edtavFundepto_Enabled));
-			RenderField( html, lblTextblock12_Internalname, "Domicilio-código postal", GxWebStd.gx_single_line_edit( edtavFuncp_Internalname, StringUtil.LTrimStr( (decimal)(AV11FunCP), 8, 0), edtavFuncp_Enabled));
+			RenderField( html, lblTextblock12_Internalname, "Domicilio-código postal", GxWebStd.gx_single_line_edit( edtavFuncp_Internalname, StringUtil.LTrimStr( AV11FunCP, 8, 0), edtavFuncp_Enabled));
 			html.Append( "</table>");
 			if ( divTableatradic_Visible != 0 )
 			{
