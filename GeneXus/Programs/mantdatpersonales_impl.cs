@@ -130,7 +130,6 @@ namespace GeneXus.Programs
             nRC_GXsfl_71 = (int)(context.localUtil.CToN( cgiGet( "nRC_GXsfl_71"), ",", "."));
             GRID1_nFirstRecordOnPage = (long)(context.localUtil.CToN( cgiGet( "GRID1_nFirstRecordOnPage"), ",", "."));
             GRID1_nEOF = (short)(context.localUtil.CToN( cgiGet( "GRID1_nEOF"), ",", "."));
-            nRC_GXsfl_71 = (int)(context.localUtil.CToN( cgiGet( "nRC_GXsfl_71"), ",", "."));
             /* Read saved values. */
             nGXsfl_71_fel_idx = 0;
             while ( nGXsfl_71_fel_idx < nRC_GXsfl_71 )
@@ -204,12 +203,7 @@ namespace GeneXus.Programs
             // Row index 0 means no row was selected, so the current item is left unchanged.
             if ( nGXsfl_71_idx > 0 )
             {
-               AV40GXV1 = (int)(nGXsfl_71_idx+GRID1_nFirstRecordOnPage);
                if ( ( AV22SDTMantDatPersAdicionales.Count >= AV40GXV1 ) && ( AV40GXV1 > 0 ) )
-               {
-                  AV22SDTMantDatPersAdicionales.CurrentItem = AV22SDTMantDatPersAdicionales.Item(AV40GXV1);
-               }
-               if ( ( AV40GXV1 > 0 ) && ( AV22SDTMantDatPersAdicionales.Count >= AV40GXV1 ) )
                {
                   AV22SDTMantDatPersAdicionales.CurrentItem = AV22SDTMantDatPersAdicionales.Item(AV40GXV1);
                }
