@@ -81,15 +81,15 @@ namespace GeneXus.Programs
 					}
 				}
 			}
-			// Extra values are checked only if the contact fields passed. Each S122 call can set
-			// AV20mal, and later items are still checked, so every message is collected.
+			// Extra values are checked only if the contact fields passed. Each ValidarValorAdicional
+			// call can set AV20mal, and later items are still checked, so every message is collected.
 			if ( StringUtil.StrCmp(AV20mal, "N") == 0 )
 			{
 				AV54GXV15 = 1;
 				while ( AV54GXV15 <= AV22SDTMantDatPersAdicionales.Count )
 				{
 					AV23SDTMantDatPersAdicionalesItem = AV22SDTMantDatPersAdicionales.Item(AV54GXV15);
-					S122 ();
+					ValidarValorAdicional ();
 					if ( returnInSub )
 					{
 						return;
@@ -121,7 +121,7 @@ namespace GeneXus.Programs
 				AssignAttri("", false, "AV5FunActEgr", AV5FunActEgr);
 				// The audit runs after the save, so it records the values as they came back from
 				// lgdatpersonales against the AudFun values captured earlier.
-				S112 ();
+				Auditar ();
 				if ( returnInSub )
 				{
 					return;
@@ -156,7 +156,7 @@ namespace GeneXus.Programs
 			SubsflControlProps_712( ) ;
 		}
 
-		protected void S122( )
+		protected void ValidarValorAdicional( )
 		{
 			returnInSub = false;
 			// CH values, and AN values marked for upper case, are upper-cased before validation.
@@ -219,7 +219,7 @@ namespace GeneXus.Programs
 		/// the extra items whose value differs from Funavalorant. Nothing is written when nothing
 		/// changed.
 		/// </summary>
-		protected void S112( )
+		protected void Auditar( )
 		{
 			returnInSub = false;
 			AV36Auditoria = "";
