@@ -34,16 +34,16 @@ namespace GeneXus.Programs
 			// asked to choose among the four types added above.
 			if ( cmbavCtlfunatipo.ItemCount > 0 )
 			{
-				if ( AV40GXV1 > 0 )
+				if ( AV40IndiceItem > 0 )
 				{
-					if ( AV22SDTMantDatPersAdicionales.Count >= AV40GXV1 )
+					if ( AV22SDTMantDatPersAdicionales.Count >= AV40IndiceItem )
 					{
-						// Only fills a blank type on an existing item: AV40GXV1 must be a 1-based
+						// Only fills a blank type on an existing item: AV40IndiceItem must be a 1-based
 						// position within the collection (greater than 0 and at most Count). With
 						// an empty collection or index 0 nothing is touched.
-						if ( String.IsNullOrEmpty(StringUtil.RTrim( AV22SDTMantDatPersAdicionales.Item(AV40GXV1).gxTpr_Funatipo)) )
+						if ( String.IsNullOrEmpty(StringUtil.RTrim( AV22SDTMantDatPersAdicionales.Item(AV40IndiceItem).gxTpr_Funatipo)) )
 						{
-							AV22SDTMantDatPersAdicionales.Item(AV40GXV1).gxTpr_Funatipo = cmbavCtlfunatipo.getValidValue(AV22SDTMantDatPersAdicionales.Item(AV40GXV1).gxTpr_Funatipo);
+							AV22SDTMantDatPersAdicionales.Item(AV40IndiceItem).gxTpr_Funatipo = cmbavCtlfunatipo.getValidValue(AV22SDTMantDatPersAdicionales.Item(AV40IndiceItem).gxTpr_Funatipo);
 						}
 					}
 				}
@@ -65,13 +65,13 @@ namespace GeneXus.Programs
 			// options.
 			if ( cmbavCtlfunatabla.ItemCount > 0 )
 			{
-				if ( AV40GXV1 > 0 )
+				if ( AV40IndiceItem > 0 )
 				{
-					if ( AV22SDTMantDatPersAdicionales.Count >= AV40GXV1 )
+					if ( AV22SDTMantDatPersAdicionales.Count >= AV40IndiceItem )
 					{
-						if ( String.IsNullOrEmpty(StringUtil.RTrim( AV22SDTMantDatPersAdicionales.Item(AV40GXV1).gxTpr_Funatabla)) )
+						if ( String.IsNullOrEmpty(StringUtil.RTrim( AV22SDTMantDatPersAdicionales.Item(AV40IndiceItem).gxTpr_Funatabla)) )
 						{
-							AV22SDTMantDatPersAdicionales.Item(AV40GXV1).gxTpr_Funatabla = cmbavCtlfunatabla.getValidValue(AV22SDTMantDatPersAdicionales.Item(AV40GXV1).gxTpr_Funatabla);
+							AV22SDTMantDatPersAdicionales.Item(AV40IndiceItem).gxTpr_Funatabla = cmbavCtlfunatabla.getValidValue(AV22SDTMantDatPersAdicionales.Item(AV40IndiceItem).gxTpr_Funatabla);
 						}
 					}
 				}

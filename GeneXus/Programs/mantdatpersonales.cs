@@ -15,10 +15,10 @@ namespace GeneXus.Programs
 		{
 			// Turn the row's place on the page into a 1-based index in the whole collection. The
 			// bounds check leaves CurrentItem unchanged when the row is outside the collection.
-			AV40GXV1 = (int)(nGXsfl_71_idx+GRID1_nFirstRecordOnPage);
-			if ( ( AV40GXV1 > 0 ) && ( AV22SDTMantDatPersAdicionales.Count >= AV40GXV1 ) )
+			AV40IndiceItem = (int)(nGXsfl_71_idx+GRID1_nFirstRecordOnPage);
+			if ( ( AV40IndiceItem > 0 ) && ( AV22SDTMantDatPersAdicionales.Count >= AV40IndiceItem ) )
 			{
-				AV22SDTMantDatPersAdicionales.CurrentItem = AV22SDTMantDatPersAdicionales.Item(AV40GXV1);
+				AV22SDTMantDatPersAdicionales.CurrentItem = AV22SDTMantDatPersAdicionales.Item(AV40IndiceItem);
 			}
 			returnInSub = false;
 			AV20mal = "N";
@@ -85,16 +85,16 @@ namespace GeneXus.Programs
 			// call can set AV20mal, and later items are still checked, so every message is collected.
 			if ( StringUtil.StrCmp(AV20mal, "N") == 0 )
 			{
-				AV54GXV15 = 1;
-				while ( AV54GXV15 <= AV22SDTMantDatPersAdicionales.Count )
+				AV54IndiceValidacion = 1;
+				while ( AV54IndiceValidacion <= AV22SDTMantDatPersAdicionales.Count )
 				{
-					AV23SDTMantDatPersAdicionalesItem = AV22SDTMantDatPersAdicionales.Item(AV54GXV15);
+					AV23SDTMantDatPersAdicionalesItem = AV22SDTMantDatPersAdicionales.Item(AV54IndiceValidacion);
 					ValidarValorAdicional ();
 					if ( returnInSub )
 					{
 						return;
 					}
-					AV54GXV15 = AV54GXV15+1;
+					AV54IndiceValidacion = AV54IndiceValidacion+1;
 				}
 			}
 			if ( StringUtil.StrCmp(AV20mal, "N") == 0 )
@@ -260,15 +260,15 @@ namespace GeneXus.Programs
 			{
 				AV36Auditoria = AV36Auditoria + "Correo-e = " + AV15FunEmail + ", ";
 			}
-			AV56GXV16 = 1;
-			while ( AV56GXV16 <= AV22SDTMantDatPersAdicionales.Count )
+			AV56IndiceAuditoria = 1;
+			while ( AV56IndiceAuditoria <= AV22SDTMantDatPersAdicionales.Count )
 			{
-				AV23SDTMantDatPersAdicionalesItem = AV22SDTMantDatPersAdicionales.Item(AV56GXV16);
+				AV23SDTMantDatPersAdicionalesItem = AV22SDTMantDatPersAdicionales.Item(AV56IndiceAuditoria);
 				if ( StringUtil.StrCmp(AV23SDTMantDatPersAdicionalesItem.gxTpr_Funavalor, AV23SDTMantDatPersAdicionalesItem.gxTpr_Funavalorant) != 0 )
 				{
 					AV36Auditoria = AV36Auditoria + AV23SDTMantDatPersAdicionalesItem.gxTpr_Funadescripcion + " = " + AV23SDTMantDatPersAdicionalesItem.gxTpr_Funavalor + ", ";
 				}
-				AV56GXV16 = AV56GXV16+1;
+				AV56IndiceAuditoria = AV56IndiceAuditoria+1;
 			}
 			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV36Auditoria)) )
 			{
@@ -290,10 +290,10 @@ namespace GeneXus.Programs
 		private void E143M2( )
 		{
 			returnInSub = false;
-			AV40GXV1 = 1;
-			while ( AV40GXV1 <= AV22SDTMantDatPersAdicionales.Count )
+			AV40IndiceItem = 1;
+			while ( AV40IndiceItem <= AV22SDTMantDatPersAdicionales.Count )
 			{
-				AV22SDTMantDatPersAdicionales.CurrentItem = AV22SDTMantDatPersAdicionales.Item(AV40GXV1);
+				AV22SDTMantDatPersAdicionales.CurrentItem = AV22SDTMantDatPersAdicionales.Item(AV40IndiceItem);
 				if ( wbStart != -1 )
 				{
 					wbStart = 71;
@@ -314,7 +314,7 @@ namespace GeneXus.Programs
 				{
 					context.DoAjaxLoad(71, Grid1Row);
 				}
-				AV40GXV1 = AV40GXV1+1;
+				AV40IndiceItem = AV40IndiceItem+1;
 			}
 		}
 	}

@@ -141,10 +141,10 @@ namespace GeneXus.Programs
                SubsflControlProps_fel_712( ) ;
                // The collection is 1-based, so the page's first-record offset is added to the row
                // index. The bounds check skips rows that fall outside the list.
-               AV40GXV1 = (int)(nGXsfl_71_fel_idx+GRID1_nFirstRecordOnPage);
-               if ( ( AV22SDTMantDatPersAdicionales.Count >= AV40GXV1 ) && ( AV40GXV1 > 0 ) )
+               AV40IndiceItem = (int)(nGXsfl_71_fel_idx+GRID1_nFirstRecordOnPage);
+               if ( ( AV22SDTMantDatPersAdicionales.Count >= AV40IndiceItem ) && ( AV40IndiceItem > 0 ) )
                {
-                  AV22SDTMantDatPersAdicionales.CurrentItem = AV22SDTMantDatPersAdicionales.Item(AV40GXV1);
+                  AV22SDTMantDatPersAdicionales.CurrentItem = AV22SDTMantDatPersAdicionales.Item(AV40IndiceItem);
                   ((SdtSDTMantDatPersAdicionales_SDTMantDatPersAdicionalesItem)AV22SDTMantDatPersAdicionales.CurrentItem).gxTpr_Funavalor = cgiGet( edtavCtlfunavalor_Internalname);
                }
             }
@@ -199,13 +199,13 @@ namespace GeneXus.Programs
             nGXsfl_71_idx = (int)(context.localUtil.CToN( cgiGet( subGrid1_Internalname+"_ROW"), ",", "."));
             sGXsfl_71_idx = StringUtil.PadL( StringUtil.LTrimStr( nGXsfl_71_idx, 4, 0), 4, "0");
             SubsflControlProps_712( ) ;
-            AV40GXV1 = (int)(nGXsfl_71_idx+GRID1_nFirstRecordOnPage);
+            AV40IndiceItem = (int)(nGXsfl_71_idx+GRID1_nFirstRecordOnPage);
             // Row index 0 means no row was selected, so the current item is left unchanged.
             if ( nGXsfl_71_idx > 0 )
             {
-               if ( ( AV22SDTMantDatPersAdicionales.Count >= AV40GXV1 ) && ( AV40GXV1 > 0 ) )
+               if ( ( AV22SDTMantDatPersAdicionales.Count >= AV40IndiceItem ) && ( AV40IndiceItem > 0 ) )
                {
-                  AV22SDTMantDatPersAdicionales.CurrentItem = AV22SDTMantDatPersAdicionales.Item(AV40GXV1);
+                  AV22SDTMantDatPersAdicionales.CurrentItem = AV22SDTMantDatPersAdicionales.Item(AV40IndiceItem);
                }
             }
             /* Read hidden variables. */
@@ -302,10 +302,10 @@ namespace GeneXus.Programs
       protected void E133M2( )
       {
          /* Load Routine */
-         AV40GXV1 = (int)(nGXsfl_71_idx+GRID1_nFirstRecordOnPage);
-         if ( ( AV40GXV1 > 0 ) && ( AV22SDTMantDatPersAdicionales.Count >= AV40GXV1 ) )
+         AV40IndiceItem = (int)(nGXsfl_71_idx+GRID1_nFirstRecordOnPage);
+         if ( ( AV40IndiceItem > 0 ) && ( AV22SDTMantDatPersAdicionales.Count >= AV40IndiceItem ) )
          {
-            AV22SDTMantDatPersAdicionales.CurrentItem = AV22SDTMantDatPersAdicionales.Item(AV40GXV1);
+            AV22SDTMantDatPersAdicionales.CurrentItem = AV22SDTMantDatPersAdicionales.Item(AV40IndiceItem);
          }
          returnInSub = false;
          // Type codes: CH yes/no, FE date, NU numeric with length and decimals, AN alphanumeric

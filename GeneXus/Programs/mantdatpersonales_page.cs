@@ -273,9 +273,9 @@ namespace GeneXus.Programs
 		private int wbStart ;
 		private int AV11FunCP ;
 		private int AV27AudFunCP ;
-		private int AV40GXV1 ;
-		private int AV54GXV15 ;
-		private int AV56GXV16 ;
+		private int AV40IndiceItem ;
+		private int AV54IndiceValidacion ;
+		private int AV56IndiceAuditoria ;
 		private int divTableatradic_Visible ;
 		private int edtavCtlfunaid_Enabled ;
 		private int edtavCtlfunadescripcion_Enabled ;
